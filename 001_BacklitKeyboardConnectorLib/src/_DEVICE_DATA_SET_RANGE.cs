@@ -1,0 +1,13 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Size is fixed at 16 bytes to match the native struct.
+/// </summary>
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+[UnsafeValueType]
+internal struct _DEVICE_DATA_SET_RANGE
+{
+  private long _data;
+}

@@ -1,0 +1,13 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Size is fixed at 28 bytes to match the native struct.
+/// </summary>
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+[UnsafeValueType]
+internal struct _DEVICE_DSM_DEFINITION
+{
+  private int _data;
+}

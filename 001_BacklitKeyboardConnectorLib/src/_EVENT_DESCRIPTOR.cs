@@ -1,0 +1,13 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Size is fixed at 16 bytes to match the native struct.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct _EVENT_DESCRIPTOR
+{
+  private long _data;
+}

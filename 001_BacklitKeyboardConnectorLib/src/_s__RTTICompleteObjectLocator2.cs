@@ -1,0 +1,12 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Size is fixed at 36 bytes to match the native struct.
+/// </summary>
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 36)]
+internal struct _s__RTTICompleteObjectLocator2
+{
+  private int _data;
+}

@@ -1,0 +1,12 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Size is fixed at 48 bytes to match the native struct.
+/// </summary>
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 48)]
+internal struct tagMSG
+{
+  private long _data;
+}

@@ -1,0 +1,11 @@
+using BacklitKeyboardLib;
+using BacklitKeyboardLib.Contract;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using System.Windows.Threading;
+using RGBKeyboardBacklitSettingsUtility.Properties;
+using RGBKeyboardBacklitSettingsUtility.Model;
+
+namespace RGBKeyboardBacklitSettingsUtility.Model {
+}

@@ -1,0 +1,54 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.Windows;
+using System.Windows.Interop;
+
+namespace RGBKeyboardBacklitSettingsUtility.View
+{
+    [SuppressMessage("Microsoft.Performance", "CA1812:AvoidUninstantiatedInternalClasses")]
+    public partial class BacklitSettingsV2Window : BacklitSettingsBaseWindow
+    {
+        public BacklitSettingsV2Window()
+        {
+            InitializeComponent();
+            AdaptiveResourceDictionary();
+            // Static event, raised for every SystemParameters change, so the handler filters by
+            // property name.
+            SystemParameters.StaticPropertyChanged += ChangedHighContrastMode;
+        }
+
+        /// <summary>
+        /// Reapplies the theme dictionaries when high contrast is switched while the app is
+        /// running.
+        /// </summary>
+        private void ChangedHighContrastMode(object sender, PropertyChangedEventArgs e) 
+        {
+            if (e.PropertyName == "HighContrast")
+            {
+                AdaptiveResourceDictionary();
+            }
+        }
+
+        /// <summary>
+        /// In the constructor, MainWindow already refers to this window, since WPF assigns the
+        /// first window created.
+        /// </summary>
+        private void AdaptiveResourceDictionary()
+        {
+            var commonResource = new ResourceDictionary { Source = new Uri("./View/Dictionaries/CommonDictionary.xaml", UriKind.Relative) };
+            var hicontrastResource = new ResourceDictionary { Source = new Uri("./View/Dictionaries/HighContrastDictionary.xaml", UriKind.Relative) };
+            // High contrast selects HighContrastDictionary, otherwise CommonDictionary is used.
+            if (SystemParameters.HighContrast)
+            {
+                Application.Current.MainWindow.Resources.MergedDictionaries.Remove(commonResource);
+                Application.Current.MainWindow.Resources.MergedDictionaries.Add(hicontrastResource);
+            }
+            else
+            {
+                Application.Current.MainWindow.Resources.MergedDictionaries.Remove(hicontrastResource);
+                Application.Current.MainWindow.Resources.MergedDictionaries.Add(commonResource);
+            }
+        }
+    }
+}
