@@ -72,8 +72,8 @@ namespace BacklitKeyboardLib
             // made.
             foreach (var times in Enumerable.Range(1, 10))
             {
-                var result1 = _reader.ReadDefaultColorAt(DefaultColorPalette.Light);
-                var result2 = _reader.ReadDefaultColorAt(DefaultColorPalette.Dark);
+                var result1 = _reader.ReadDefaultColorAt(DefaultColorPalette.Custom1);
+                var result2 = _reader.ReadDefaultColorAt(DefaultColorPalette.Custom2);
 
                 if (result1.IsLeft || result2.IsLeft)
                     continue;
