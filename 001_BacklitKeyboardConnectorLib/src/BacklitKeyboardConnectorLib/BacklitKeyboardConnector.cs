@@ -8,14 +8,104 @@ using MiscCommon;
 namespace BacklitKeyboardConnectorLib
 {
   /// <summary>
-  /// Wraps a native keyboard object; the pointer is owned here and released only through the
-  /// finalizer path of Dispose.
+  /// Wraps a native keyboard object; the pointer is owned here and released once, by Dispose or
+  /// by the finalizer.
   /// </summary>
   public class BacklitKeyboardConnector : IBacklitKeyboardConnector, IDisposable
   {
     unsafe private keyboard_misc* _keyboard = null;
     bool _isConnected = false;
     int _targetViewVersion = 0;
+    static Functional.either<KeyboardMiscException, T> Result<T>(int code, T value)
+    {
+      if (code != 0)
+      {
+        return Functional.either.Left<KeyboardMiscException, T>(new KeyboardMiscException(code));
+      }
+      return Functional.either.Right<KeyboardMiscException, T>(value);
+    }
+    /// <summary>
+    /// Allocates the native keyboard the first time; it stays allocated whether or not opening
+    /// succeeds, and the view version comes from the enabled colour tables.
+    /// </summary>
+    public virtual unsafe Functional.either<MiscError, bool> Connect()
+    {
+      if (_keyboard == null)
+      {
+        _keyboard = (keyboard_misc*)Module1.@new(3488ul);
+      }
+      int code = Module1.Open((CMiscCommon*)_keyboard);
+      if (code != 0)
+      {
+        return Functional.either.Left<MiscError, bool>((MiscError)code);
+      }
+      _isConnected = true;
+      GetEnableColorTables().Foldr(tables =>
+      {
+        // V2 holds every bit of V1, so it is tested first.
+        if ((tables & (byte)ColorTableBitflag.V2ColorTables) == (byte)ColorTableBitflag.V2ColorTables)
+        {
+          _targetViewVersion = (int)ViewVersion.V2View;
+        }
+        else if ((tables & (byte)ColorTableBitflag.V1ColorTables) == (byte)ColorTableBitflag.V1ColorTables)
+        {
+          _targetViewVersion = (int)ViewVersion.V1View;
+        }
+      });
+      return Functional.either.Right<MiscError, bool>(true);
+    }
+    public virtual unsafe Functional.either<KeyboardMiscException, bool> SelectColorTable(ColorPalette id)
+    {
+      return Result(Module1.SelectColorTable((CMiscCommon*)_keyboard, (byte)id), true);
+    }
+    public virtual unsafe Functional.either<KeyboardMiscException, BacklitColor> GetCurrentColor()
+    {
+      byte red, green, blue;
+      int code = Module1.GetCurrentColor((CMiscCommon*)_keyboard, &red, &green, &blue);
+      return Result(code, new BacklitColor(red, green, blue));
+    }
+    public virtual unsafe Functional.either<KeyboardMiscException, BacklitColor> GetColorAt(ColorPalette id)
+    {
+      byte red, green, blue;
+      int code = Module1.GetColorAt((CMiscCommon*)_keyboard, (byte)id, &red, &green, &blue);
+      return Result(code, new BacklitColor(red, green, blue));
+    }
+    public virtual unsafe Functional.either<KeyboardMiscException, BacklitColor> GetDefaultColor(DefaultColorPalette targetColorPalette)
+    {
+      if (!targetColorPalette.IsOnlyFlagOn())
+      {
+        return Functional.either.Left<KeyboardMiscException, BacklitColor>(new KeyboardMiscException(MessageRepository.ErrorSpecifyPalette(), 3));
+      }
+      byte red, green, blue;
+      int code = Module1.GetDefaultColor((CMiscCommon*)_keyboard, (byte)targetColorPalette, &red, &green, &blue);
+      return Result(code, new BacklitColor(red, green, blue));
+    }
+    public virtual unsafe Functional.either<KeyboardMiscException, bool> RestoreDefaultColor(DefaultColorPalette targetColorPalettes)
+    {
+      if (targetColorPalettes == default)
+      {
+        targetColorPalettes = DefaultColorPalette.Custom1 | DefaultColorPalette.Custom2 | DefaultColorPalette.Custom3;
+      }
+      else if (!targetColorPalettes.IsLeastOneFlagOn())
+      {
+        return Functional.either.Left<KeyboardMiscException, bool>(new KeyboardMiscException(MessageRepository.ErrorSpecifyPalette(), 3));
+      }
+      return Result(Module1.RestoreDefaultColor((CMiscCommon*)_keyboard, (byte)targetColorPalettes), true);
+    }
+    public virtual unsafe Functional.either<KeyboardMiscException, bool> SetCurrentColorAt(RGB target, byte strength)
+    {
+      return Result(Module1.SetCurrentColorAt((CMiscCommon*)_keyboard, (byte)target, strength), true);
+    }
+    public virtual unsafe Functional.either<KeyboardMiscException, bool> SetColorAt(ColorPalette id, BacklitColor rgb)
+    {
+      return Result(Module1.SetColorAt((CMiscCommon*)_keyboard, (byte)id, rgb.Red, rgb.Green, rgb.Blue), true);
+    }
+    public virtual unsafe Functional.either<KeyboardMiscException, byte> GetEnableColorTables()
+    {
+      byte tables;
+      int code = Module1.GetEnableColorTables((CMiscCommon*)_keyboard, &tables);
+      return Result(code, tables);
+    }
     /// <summary>
     /// Leaves _keyboard allocated, so a later dispose still switches and frees it.
     /// </summary>
@@ -30,6 +120,7 @@ namespace BacklitKeyboardConnectorLib
     }
     void _Dispose()
     {
+      _Dispose0();
     }
     unsafe void _Dispose0()
     {
@@ -46,14 +137,14 @@ namespace BacklitKeyboardConnectorLib
           Module1.Destruct((CMiscCommon*)mc);
           // The size passed to delete must match the native allocation of keyboard_misc.
           Module1.delete(mc, 3488ul);
+          _keyboard = null;
         }
       }
     }
     [HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      // Only the disposing == false path releases the native object; Dispose(true) leaves it
-      // allocated.
+      // Both paths release the native object: the destructor runs the finalizer's body.
       if (disposing)
         _Dispose();
       else
@@ -62,9 +153,12 @@ namespace BacklitKeyboardConnectorLib
     public void Dispose()
     {
       Dispose(true);
-      // Suppressing finalization here means the native release in _Dispose0 is skipped for
-      // explicitly disposed objects.
+      // The native object is already released, so the finalizer has nothing left to do.
       GC.SuppressFinalize(this);
+    }
+    ~BacklitKeyboardConnector()
+    {
+      Dispose(false);
     }
   }
 

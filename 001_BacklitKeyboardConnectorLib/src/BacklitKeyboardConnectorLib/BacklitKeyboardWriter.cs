@@ -7,14 +7,14 @@ namespace BacklitKeyboardConnectorLib
     IBacklitKeyboardConnector _conn;
     public virtual Functional.either<KeyboardMiscException, bool> RestoreDefaultColor()
     {
-      // Always restores the defaultColorV table.
-      return _conn.RestoreDefaultColor(DefaultColorPalette.defaultColorV);
+      // default restores every default colour table.
+      return _conn.RestoreDefaultColor(default);
     }
     public virtual Functional.either<KeyboardMiscException, bool> WriteColor(ColorPalette tableNumber, BacklitColor color)
     {
-      // Subtracting Color1 and casting to unsigned accepts exactly Color1 and the next value;
-      // anything below Color1 wraps to a large number and is refused.
-      if ((uint)((int)tableNumber - (int)ColorPalette.Color1) <= 1)
+      // Subtracting Custom1 and casting to unsigned accepts exactly Custom1 and the next value;
+      // anything below Custom1 wraps to a large number and is refused.
+      if ((uint)((int)tableNumber - (int)ColorPalette.Custom1) <= 1)
       {
         return _conn.SetColorAt(tableNumber, color);
       }
