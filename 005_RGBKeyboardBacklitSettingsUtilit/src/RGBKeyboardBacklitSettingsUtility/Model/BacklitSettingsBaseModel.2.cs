@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using RGBKeyboardBacklitSettingsUtility.Properties;
+using DorreVia.Properties;
 
 namespace RGBKeyboardBacklitSettingsUtility.Model
 {

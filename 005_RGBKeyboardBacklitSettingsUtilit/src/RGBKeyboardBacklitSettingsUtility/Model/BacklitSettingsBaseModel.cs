@@ -30,7 +30,7 @@ namespace RGBKeyboardBacklitSettingsUtility.Model
             _keyboard = new BacklitKeyboard(reader, writer);
             BacklitColors = new NotifiableCollection<NotifiableProperty<SolidColorBrush>>();
             RestoreDefaultsColor = new NotifiableCollection<NotifiableProperty<string>>();
-            // If the read fails, BacklitColors stays empty and later palette indexing will throw.
+            // If the read fails, BacklitColors stays empty and the restore buttons are not judged.
             _keyboard.GetBacklitColorAll().Foldr(
                 color =>
                 {
@@ -44,7 +44,8 @@ namespace RGBKeyboardBacklitSettingsUtility.Model
             RestoreDefaultsColor.Add(new NotifiableProperty<string>("Visible"));
             RestoreDefaultsColor.Add(new NotifiableProperty<string>("Hidden"));
 
-            JudgeRestoreDefalutsButtonColor();
+            if (0 < BacklitColors.Count)
+                JudgeRestoreDefalutsButtonColor();
         }
 
         /// <summary>

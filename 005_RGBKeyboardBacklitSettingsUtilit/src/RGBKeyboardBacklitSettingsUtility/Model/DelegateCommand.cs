@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
-using RGBKeyboardBacklitSettingsUtility.Properties;
+using DorreVia.Properties;
 using RGBKeyboardBacklitSettingsUtility.Model;
 
 namespace RGBKeyboardBacklitSettingsUtility.Model

@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using RGBKeyboardBacklitSettingsUtility.Properties;
+using DorreVia.Properties;
 using RGBKeyboardBacklitSettingsUtility.Model;
 
 namespace RGBKeyboardBacklitSettingsUtility.Model {

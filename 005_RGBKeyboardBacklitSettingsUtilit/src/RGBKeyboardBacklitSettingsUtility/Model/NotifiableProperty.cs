@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using RGBKeyboardBacklitSettingsUtility.Properties;
+using DorreVia.Properties;
 using RGBKeyboardBacklitSettingsUtility.Model;
 
 namespace RGBKeyboardBacklitSettingsUtility.Model

@@ -36,16 +36,16 @@ namespace RGBKeyboardBacklitSettingsUtility.ViewModel
         {
             conn = new BacklitKeyboardConnector();
             // A failed connection sends an exit request carrying the message that matches the
-            // error. Any error other than NotSupportedModel and SidError is reported as an
+            // error. Any error other than Unsupported and DriverNotFound is reported as an
             // unsupported keyboard.
             conn.Connect().Fold(
                 error =>
                 {
-                    if (error == MiscError.NotSupportedModel)
+                    if (error == MiscError.Unsupported)
                     {
                         Messenger.Send.CallExitWith(MessageRepository.NotSupportedModel);
                     }
-                    else if (error == MiscError.SidError)
+                    else if (error == MiscError.DriverNotFound)
                     {
                         Messenger.Send.CallExitWith(MessageRepository.SidError);
                     }
