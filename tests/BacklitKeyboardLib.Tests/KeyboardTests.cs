@@ -20,7 +20,6 @@ namespace BacklitKeyboardLib.Tests
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("BACKLIT_KEYBOARD", null);
             _conn.Dispose();
         }
 
