@@ -83,6 +83,10 @@ namespace DorreVia.Model
             {
                 _globalMutex = mutex;
             }
+            else
+            {
+                mutex.Dispose();
+            }
 
             return createNew;
         }

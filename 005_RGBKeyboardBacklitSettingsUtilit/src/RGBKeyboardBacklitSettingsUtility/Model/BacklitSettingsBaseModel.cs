@@ -44,8 +44,7 @@ namespace RGBKeyboardBacklitSettingsUtility.Model
             RestoreDefaultsColor.Add(new NotifiableProperty<string>("Visible"));
             RestoreDefaultsColor.Add(new NotifiableProperty<string>("Hidden"));
 
-            if (0 < BacklitColors.Count)
-                JudgeRestoreDefalutsButtonColor();
+            JudgeRestoreDefalutsButtonColor();
         }
 
         /// <summary>
@@ -56,7 +55,12 @@ namespace RGBKeyboardBacklitSettingsUtility.Model
         {
             var targetPalette = palette;
             var targetColor = color;
-            _keyboard.GetBacklitColor(palette).Foldr(
+            _keyboard.GetBacklitColor(palette).Fold(
+                error =>
+                {
+                    // A failed read raises OnFailed and writes nothing.
+                    OnFailed?.Invoke(error);
+                },
                 actual =>
                 {
                     // Skips the device write when the keyboard already holds the colour, but still
@@ -88,11 +92,11 @@ namespace RGBKeyboardBacklitSettingsUtility.Model
 
         public void ChangeColorToDefault()
         {
-            _keyboard.RestoreDefaultColor();
-            // The custom colours are written explicitly after the restore. The results of these
-            // calls are not checked.
-            _keyboard.SetColor(ColorPalette.Custom1, _keyboard.DefaultColor1);
-            _keyboard.SetColor(ColorPalette.Custom2, _keyboard.DefaultColor2);
+            _keyboard.RestoreDefaultColor().Foldl(error => { OnFailed?.Invoke(error); });
+            // The custom colours are written explicitly after the restore. Each failed call raises
+            // OnFailed.
+            _keyboard.SetColor(ColorPalette.Custom1, _keyboard.DefaultColor1).Foldl(error => { OnFailed?.Invoke(error); });
+            _keyboard.SetColor(ColorPalette.Custom2, _keyboard.DefaultColor2).Foldl(error => { OnFailed?.Invoke(error); });
             UpdateColorAt(ColorPalette.Custom1);
             UpdateColorAt(ColorPalette.Custom2);
             JudgeRestoreDefalutsButtonColor();
@@ -153,6 +157,9 @@ namespace RGBKeyboardBacklitSettingsUtility.Model
 
         private void JudgeRestoreDefalutsButtonColor()
         {
+            // Nothing is judged while the colours could not be read.
+            if (BacklitColors.Count == 0)
+                return;
             // Defaults count as active only when both Custom1 and Custom2 match their defaults.
             if (CheckDefaultCustomColor(ColorPalette.Custom1) && CheckDefaultCustomColor(ColorPalette.Custom2))
             {
@@ -166,6 +173,9 @@ namespace RGBKeyboardBacklitSettingsUtility.Model
 
         private void UpdateColorAt(in ColorPalette palette)
         {
+            // Nothing is displayed while the colours could not be read.
+            if (BacklitColors.Count == 0)
+                return;
             var targetPalette = palette;
             var currentColor = BacklitColors[(int)palette].Value;
             _keyboard.GetBacklitColor(palette).Foldr(

@@ -10,13 +10,15 @@ namespace RGBKeyboardBacklitSettingsUtility.Model
 	{
 		public void Add(T item)
 		{
-			// The index is captured at add time, so removing or inserting items later makes the
-			// reported Replace index stale.
-			int count = this.Count;
-			// Handlers are never detached, so a removed item still raises collection changes.
-			item.PropertyChanged += (self, arg) => 
-				this.OnCollectionChanged(
-					new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, self, null, count));
+			// The index is looked up when the item changes, so it stays current after removals and
+			// inserts. Handlers are never detached, but a removed item is not found and raises nothing.
+			item.PropertyChanged += (self, arg) =>
+			{
+				int index = this.IndexOf((T)self);
+				if (0 <= index)
+					this.OnCollectionChanged(
+						new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, self, null, index));
+			};
 
 			base.Add(item);
 		}

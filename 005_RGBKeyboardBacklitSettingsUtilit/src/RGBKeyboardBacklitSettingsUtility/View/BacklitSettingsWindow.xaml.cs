@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
+using System.Linq;
 using System.Windows;
 using System.Windows.Interop;
 
@@ -38,16 +39,18 @@ namespace RGBKeyboardBacklitSettingsUtility.View
         {
             var commonResource = new ResourceDictionary { Source = new Uri("./View/Dictionaries/CommonDictionary.xaml", UriKind.Relative) };
             var hicontrastResource = new ResourceDictionary { Source = new Uri("./View/Dictionaries/HighContrastDictionary.xaml", UriKind.Relative) };
-            // High contrast selects HighContrastDictionary, otherwise CommonDictionary is used.
+            var mergedDictionaries = Application.Current.MainWindow.Resources.MergedDictionaries;
+            // High contrast selects HighContrastDictionary, otherwise CommonDictionary is used. The
+            // dictionary merged before is found by its Source, since each call makes new ones.
             if (SystemParameters.HighContrast)
             {
-                Application.Current.MainWindow.Resources.MergedDictionaries.Remove(commonResource);
-                Application.Current.MainWindow.Resources.MergedDictionaries.Add(hicontrastResource);
+                mergedDictionaries.Remove(mergedDictionaries.FirstOrDefault(x => x.Source == commonResource.Source));
+                mergedDictionaries.Add(hicontrastResource);
             }
             else
             {
-                Application.Current.MainWindow.Resources.MergedDictionaries.Remove(hicontrastResource);
-                Application.Current.MainWindow.Resources.MergedDictionaries.Add(commonResource);
+                mergedDictionaries.Remove(mergedDictionaries.FirstOrDefault(x => x.Source == hicontrastResource.Source));
+                mergedDictionaries.Add(commonResource);
             }
         }
     }

@@ -44,8 +44,8 @@ namespace RGBKeyboardBacklitSettingsUtility.ViewModel
             SelectCustom1BuiltInColor.Subscribe(param =>
             {
                 // The command parameter must be a ColorPalette member name. Any other string
-                // leaves Custom1 unchanged.
-                if (Enum.TryParse(param, out ColorPalette palette))
+                // leaves Custom1 unchanged, as does any name while the colours could not be read.
+                if (Enum.TryParse(param, out ColorPalette palette) && (int)palette < _usecase.BacklitColors.Count)
                 {
                     // Copies the RGB of the colour currently shown for the chosen built-in palette
                     // into Custom1.
@@ -56,7 +56,7 @@ namespace RGBKeyboardBacklitSettingsUtility.ViewModel
             });
             SelectCustom2BuiltInColor.Subscribe(param =>
             {
-                if (Enum.TryParse(param, out ColorPalette palette))
+                if (Enum.TryParse(param, out ColorPalette palette) && (int)palette < _usecase.BacklitColors.Count)
                 {
                     var currentColor = _usecase.BacklitColors[(int)palette].Value.Color;
                     var color = new BacklitColor(currentColor.R, currentColor.G, currentColor.B);

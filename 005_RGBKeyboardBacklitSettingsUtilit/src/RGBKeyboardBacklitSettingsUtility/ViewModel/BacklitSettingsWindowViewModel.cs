@@ -42,8 +42,9 @@ namespace RGBKeyboardBacklitSettingsUtility.ViewModel
             SelectDefaultColor.Subscribe(() => { _usecase.ChangeColorToDefault(); });
             SelectCustom1BuiltInColor.Subscribe(param =>
             {
-                // A parameter that is not a ColorPalette name is ignored.
-                if (Enum.TryParse(param, out ColorPalette palette))
+                // A parameter that is not a ColorPalette name is ignored, and so is every one
+                // while the colours could not be read.
+                if (Enum.TryParse(param, out ColorPalette palette) && (int)palette < _usecase.BacklitColors.Count)
                 {
                     var currentColor = _usecase.BacklitColors[(int)palette].Value.Color;
                     var color = new BacklitColor(currentColor.R, currentColor.G, currentColor.B);
@@ -52,7 +53,7 @@ namespace RGBKeyboardBacklitSettingsUtility.ViewModel
             });
             SelectCustom2BuiltInColor.Subscribe(param =>
             {
-                if (Enum.TryParse(param, out ColorPalette palette))
+                if (Enum.TryParse(param, out ColorPalette palette) && (int)palette < _usecase.BacklitColors.Count)
                 {
                     // Custom2 takes the RGB currently shown for the chosen palette.
                     var currentColor = _usecase.BacklitColors[(int)palette].Value.Color;
