@@ -55,9 +55,9 @@ internal static unsafe class Module1
   {
     var keyboard = Environment.GetEnvironmentVariable("BACKLIT_KEYBOARD");
     if (keyboard == null || keyboard == "v2")
-      _enabledColorTables = 0x33;
+      _enabledColorTables = (byte)ColorTableBitflag.V2ColorTables;
     else if (keyboard == "v1")
-      _enabledColorTables = 0x30;
+      _enabledColorTables = (byte)ColorTableBitflag.V1ColorTables;
     else
       return (int)Enum.Parse(typeof(MiscError), keyboard);
     *(byte*)misc = 1;

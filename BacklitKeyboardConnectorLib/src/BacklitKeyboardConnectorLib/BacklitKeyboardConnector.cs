@@ -74,7 +74,7 @@ namespace BacklitKeyboardConnectorLib
     {
       if (!targetColorPalette.IsOnlyFlagOn())
       {
-        return Functional.either.Left<KeyboardMiscException, BacklitColor>(new KeyboardMiscException(MessageRepository.ErrorSpecifyPalette(), 3));
+        return Functional.either.Left<KeyboardMiscException, BacklitColor>(new KeyboardMiscException(MessageRepository.ErrorSpecifyPalette(), (int)MiscError.InvalidParameter));
       }
       byte red, green, blue;
       int code = Module1.GetDefaultColor((CMiscCommon*)_keyboard, (byte)targetColorPalette, &red, &green, &blue);
@@ -88,7 +88,7 @@ namespace BacklitKeyboardConnectorLib
       }
       else if (!targetColorPalettes.IsLeastOneFlagOn())
       {
-        return Functional.either.Left<KeyboardMiscException, bool>(new KeyboardMiscException(MessageRepository.ErrorSpecifyPalette(), 3));
+        return Functional.either.Left<KeyboardMiscException, bool>(new KeyboardMiscException(MessageRepository.ErrorSpecifyPalette(), (int)MiscError.InvalidParameter));
       }
       return Result(Module1.RestoreDefaultColor((CMiscCommon*)_keyboard, (byte)targetColorPalettes), true);
     }
@@ -169,12 +169,12 @@ namespace BacklitKeyboardConnectorLib
     {
       // The unsigned cast makes negative values wrap to large numbers, so only palettes 0 through
       // 6 pass; for example -1 becomes 4294967295 and is refused.
-      if ((uint)tableNumber <= 6)
+      if ((uint)tableNumber <= (uint)ColorPalette.NightMode)
       {
         return _conn.GetColorAt(tableNumber);
       }
-      // Out-of-range palettes return a Left with code 3 instead of calling the connector.
-      return Functional.either.Left<KeyboardMiscException, BacklitColor>(new KeyboardMiscException(MessageRepository.ErrorSpecifyPalette(), 3));
+      // Out-of-range palettes return a Left with InvalidParameter instead of calling the connector.
+      return Functional.either.Left<KeyboardMiscException, BacklitColor>(new KeyboardMiscException(MessageRepository.ErrorSpecifyPalette(), (int)MiscError.InvalidParameter));
     }
     public virtual Functional.either<KeyboardMiscException, BacklitColor> ReadDefaultColorAt(DefaultColorPalette tableNumber)
     {

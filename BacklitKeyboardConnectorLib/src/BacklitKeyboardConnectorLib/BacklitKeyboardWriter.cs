@@ -18,8 +18,8 @@ namespace BacklitKeyboardConnectorLib
       {
         return _conn.SetColorAt(tableNumber, color);
       }
-      // Refused palettes return a Left with code 3 without touching the connector.
-      return Functional.either.Left<KeyboardMiscException, bool>(new KeyboardMiscException(MessageRepository.ErrorSpecifyPalette(), 3));
+      // Refused palettes return a Left with InvalidParameter without touching the connector.
+      return Functional.either.Left<KeyboardMiscException, bool>(new KeyboardMiscException(MessageRepository.ErrorSpecifyPalette(), (int)MiscError.InvalidParameter));
     }
 
     public BacklitKeyboardWriter(IBacklitKeyboardConnector conn)

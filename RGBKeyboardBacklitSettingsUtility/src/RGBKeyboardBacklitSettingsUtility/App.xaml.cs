@@ -43,9 +43,9 @@ namespace RGBKeyboardBacklitSettingsUtility
                     // the default.
                     switch (connector.GetViewVersion())
                     {
-                        case 1:
+                        case (int)ViewVersion.V1View:
                             break;
-                        case 2:
+                        case (int)ViewVersion.V2View:
                             StartupUri = new Uri("View/BacklitSettingsV2Window.xaml", UriKind.Relative);
                             break;
                     }

@@ -145,13 +145,13 @@ namespace RGBKeyboardBacklitSettingsUtility.Model
             // True shows the white button and hides the red one. False does the reverse.
             if (flag)
             {
-                RestoreDefaultsColor[0].Value = "Visible";
-                RestoreDefaultsColor[1].Value = "Hidden";
+                RestoreDefaultsColor[(int)RestoreDefaultsColorButton.White].Value = "Visible";
+                RestoreDefaultsColor[(int)RestoreDefaultsColorButton.Red].Value = "Hidden";
             }
             else
             {
-                RestoreDefaultsColor[0].Value = "Hidden";
-                RestoreDefaultsColor[1].Value = "Visible";
+                RestoreDefaultsColor[(int)RestoreDefaultsColorButton.White].Value = "Hidden";
+                RestoreDefaultsColor[(int)RestoreDefaultsColorButton.Red].Value = "Visible";
             }
         }
 

@@ -76,8 +76,8 @@ namespace RGBKeyboardBacklitSettingsUtility.ViewModel
                 Green = _usecase.BacklitColors[(int)ColorPalette.Green];
                 // Index 0 holds the visibility of the white restore button and index 1 that of the
                 // red one.
-                CustomRestoreDefaultButtonWhite = _usecase.RestoreDefaultsColor[0];
-                CustomRestoreDefaultButtonRed = _usecase.RestoreDefaultsColor[1];
+                CustomRestoreDefaultButtonWhite = _usecase.RestoreDefaultsColor[(int)RestoreDefaultsColorButton.White];
+                CustomRestoreDefaultButtonRed = _usecase.RestoreDefaultsColor[(int)RestoreDefaultsColorButton.Red];
             }
         }
     }

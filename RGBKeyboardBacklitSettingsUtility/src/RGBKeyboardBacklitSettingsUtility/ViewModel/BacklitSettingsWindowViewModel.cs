@@ -71,8 +71,8 @@ namespace RGBKeyboardBacklitSettingsUtility.ViewModel
                 Blue = _usecase.BacklitColors[(int)ColorPalette.Blue];
                 Green = _usecase.BacklitColors[(int)ColorPalette.Green];
                 // Index 0 drives the white restore button and index 1 the red one.
-                CustomRestoreDefaultButtonWhite = _usecase.RestoreDefaultsColor[0];
-                CustomRestoreDefaultButtonRed = _usecase.RestoreDefaultsColor[1];
+                CustomRestoreDefaultButtonWhite = _usecase.RestoreDefaultsColor[(int)RestoreDefaultsColorButton.White];
+                CustomRestoreDefaultButtonRed = _usecase.RestoreDefaultsColor[(int)RestoreDefaultsColorButton.Red];
             }
         }
     }
