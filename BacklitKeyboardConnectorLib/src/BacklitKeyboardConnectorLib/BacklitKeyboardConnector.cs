@@ -120,9 +120,9 @@ namespace BacklitKeyboardConnectorLib
     }
     void _Dispose()
     {
-      _Dispose0();
+      ReleaseKeyboard();
     }
-    unsafe void _Dispose0()
+    unsafe void ReleaseKeyboard()
     {
       // Both reads of _keyboard are null-checked; a null pointer means nothing was ever allocated
       // and nothing is freed.
@@ -148,7 +148,7 @@ namespace BacklitKeyboardConnectorLib
       if (disposing)
         _Dispose();
       else
-        _Dispose0();
+        ReleaseKeyboard();
     }
     public void Dispose()
     {

@@ -38,7 +38,7 @@ namespace RGBKeyboardBacklitSettingsUtility.View
         static extern IntPtr GetSystemMenu(IntPtr hWnd, int bRevert);
 
         [DllImport("user32.dll")]
-        static extern int AppendMenu( IntPtr hMenu, int Flagsw, int IDNewItem, string lpNewItem );
+        static extern int AppendMenu( IntPtr hMenu, int uFlags, int IDNewItem, string lpNewItem );
 
         static readonly int WM_SYSCOMMAND = 0x112;
         static readonly int MF_SEPARATOR = 0x00000800;
