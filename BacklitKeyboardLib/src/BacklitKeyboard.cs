@@ -20,9 +20,7 @@ namespace BacklitKeyboardLib
         {
             _reader = reader;
             _writer = writer;
-            (var default1, var default2) = Defaults();
-            _defaultColor1 = default1;
-            _defaultColor2 = default2;
+            (_defaultColor1, _defaultColor2) = Defaults();
         }
 
         public either<KeyboardMiscException, BacklitColor> GetBacklitColor(ColorPalette table)
